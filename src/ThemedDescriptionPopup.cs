@@ -135,9 +135,9 @@ namespace FastColoredTextBoxNS
 
             // Width: text width + label padding + border, capped at MaxWidth + chrome.
             int w = Math.Min(measured.Width + (TextPad * 2) + 4 + BorderPx, MaxWidth + (TextPad * 2) + 4 + BorderPx);
-            // Height adds BorderPx * 4 (8px) where width adds BorderPx once, so vertical chrome is
-            // 5+5+4+8 = 22px; e.g. a 60px-tall measured block gives h = 82.
-            int h = measured.Height + (TextPad * 2) + 4 + BorderPx * 4;
+            // Height: text height + the same chrome as the width, 5+5+4+2 = 16px; e.g. a 60px-tall
+            // measured block gives h = 76.
+            int h = measured.Height + (TextPad * 2) + 4 + BorderPx;
 
             // Position the label inside the border (label starts at 2,2; occupies width-4,height-4).
             label.SetBounds(BorderPx, BorderPx, w - BorderPx * 2, h - BorderPx * 2);
