@@ -146,8 +146,8 @@ namespace FastColoredTextBoxNS
             // screen coordinates.
             Point screenAnchor = anchor.PointToScreen(new Point(anchor.Width, 0));
             int screenX = screenAnchor.X + 3;
-            Point parentScreen = anchor.PointToScreen(Point.Empty);
-            int screenY = parentScreen.Y;
+            Point anchorOrigin = anchor.PointToScreen(Point.Empty);
+            int screenY = anchorOrigin.Y;
 
             uint flags = SWP_NOACTIVATE;
             // SWP_SHOWWINDOW is sent only when _isShown is false; later calls only move and
