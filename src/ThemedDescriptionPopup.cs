@@ -60,7 +60,7 @@ namespace FastColoredTextBoxNS
             CreateHandle();
             // Reading Handle forces the label's window to be created too, so the first
             // SetWindowPos shows a window whose child already exists.
-            IntPtr labelHandle = label.Handle;
+            _ = label.Handle;
         }
 
         /// <summary>
